@@ -19,7 +19,7 @@ namespace TraditionalChineseMedicine
         /// </summary>
         private void btnStart_Click(object sender, RoutedEventArgs e)
         {
-            this.NavigationService.Navigate(new Uri("/TestPage.xaml", UriKind.Relative));
+            this.NavigationService.Navigate(new Uri("/PanoramaPage.xaml", UriKind.Relative));
         }
     }
 }
