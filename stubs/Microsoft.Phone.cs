@@ -34,18 +34,14 @@ namespace System.Windows.Navigation
 
     public class NavigationEventArgs : EventArgs
     {
-        public NavigationEventArgs(object content, Uri uri) { Content = content; Uri = uri; }
+        public NavigationEventArgs(object content) { Content = content; }
 
         public object Content { get; private set; }
-
-        public Uri Uri { get; private set; }
     }
 
     public class NavigationFailedEventArgs : EventArgs
     {
-        public NavigationFailedEventArgs(Uri uri, Exception exception) { Uri = uri; Exception = exception; }
-
-        public Uri Uri { get; private set; }
+        public NavigationFailedEventArgs(Exception exception) { Exception = exception; }
 
         public Exception Exception { get; private set; }
 
@@ -73,7 +69,7 @@ namespace Microsoft.Phone.Controls
             var xaml = assembly.GetManifestResourceStream(parts[0].TrimStart('/'));
             if (xaml == null)
             {
-                var failed = new NavigationFailedEventArgs(source, new InvalidOperationException("No page at " + parts[0]));
+                var failed = new NavigationFailedEventArgs(new InvalidOperationException("No page at " + parts[0]));
                 NavigationFailed?.Invoke(this, failed);
                 if (failed.Handled) return false;
                 throw failed.Exception;
@@ -86,7 +82,6 @@ namespace Microsoft.Phone.Controls
                     keyValue.Length > 1 ? Uri.UnescapeDataString(keyValue[1]) : string.Empty;
             }
             page.NavigationService = new NavigationService(this);
-            page.Source = source;
             if (Content is PhoneApplicationPage shown) backStack.Push(shown);
             Show(page);
             return true;
@@ -98,7 +93,7 @@ namespace Microsoft.Phone.Controls
         private void Show(PhoneApplicationPage page)
         {
             Content = page;
-            Navigated?.Invoke(this, new NavigationEventArgs(page, page.Source));
+            Navigated?.Invoke(this, new NavigationEventArgs(page));
             page.RaiseLoaded();
         }
     }
@@ -107,8 +102,6 @@ namespace Microsoft.Phone.Controls
 
     public class PhoneApplicationPage : UserControl
     {
-        internal Uri Source;
-
         public NavigationService NavigationService { get; internal set; }
 
         public NavigationContext NavigationContext { get; } = new NavigationContext();
@@ -140,7 +133,7 @@ namespace Microsoft.Phone.Controls
         {
             Navigating?.Invoke(this, new NavigatingEventArgs());
             page = html;
-            Navigated?.Invoke(this, new NavigationEventArgs(html, null));
+            Navigated?.Invoke(this, new NavigationEventArgs(html));
         }
 
         /// <summary>The page shown, or null before any.</summary>

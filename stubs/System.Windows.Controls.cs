@@ -101,9 +101,7 @@ namespace System.Windows.Controls
 
     public class SelectionChangedEventArgs : RoutedEventArgs
     {
-        public SelectionChangedEventArgs(IList removedItems, IList addedItems) { RemovedItems = removedItems; AddedItems = addedItems; }
-
-        public IList RemovedItems { get; private set; }
+        public SelectionChangedEventArgs(IList addedItems) { AddedItems = addedItems; }
 
         public IList AddedItems { get; private set; }
     }
@@ -121,11 +119,9 @@ namespace System.Windows.Controls
             set
             {
                 if (value == selectedIndex) return;
-                var items = (ItemsSource ?? Items).Cast<object>().ToList();
-                var removed = selectedIndex < 0 ? new List<object>() : new List<object> { items[selectedIndex] };
-                var added = value < 0 ? new List<object>() : new List<object> { items[value] };
+                var added = value < 0 ? new List<object>() : new List<object> { (ItemsSource ?? Items).Cast<object>().ElementAt(value) };
                 selectedIndex = value;
-                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(removed, added));
+                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(added));
             }
         }
     }
@@ -149,7 +145,7 @@ namespace System.Windows.Controls
                 double old = this.value;
                 this.value = Math.Min(Math.Max(value, minimum), maximum);
                 if (this.value != old)
-                    ValueChanged?.Invoke(this, new RoutedPropertyChangedEventArgs<double>(old, this.value));
+                    ValueChanged?.Invoke(this, new RoutedPropertyChangedEventArgs<double>(this.value));
             }
         }
     }

@@ -46,27 +46,21 @@ namespace System.Windows
 
     public enum TextWrapping { NoWrap, Wrap }
 
-    public enum MessageBoxButton { OK, OKCancel }
+    public enum MessageBoxButton { OK }
 
-    public enum MessageBoxResult { None, OK, Cancel }
+    public enum MessageBoxResult { None, OK }
 
     public class RoutedEventArgs : EventArgs { }
 
     public class RoutedPropertyChangedEventArgs<T> : RoutedEventArgs
     {
-        public RoutedPropertyChangedEventArgs(T oldValue, T newValue) { OldValue = oldValue; NewValue = newValue; }
-
-        public T OldValue { get; private set; }
+        public RoutedPropertyChangedEventArgs(T newValue) { NewValue = newValue; }
 
         public T NewValue { get; private set; }
     }
 
     public class ApplicationUnhandledExceptionEventArgs : EventArgs
     {
-        public ApplicationUnhandledExceptionEventArgs(Exception ex) { ExceptionObject = ex; }
-
-        public Exception ExceptionObject { get; private set; }
-
         public bool Handled { get; set; }
     }
 
@@ -134,9 +128,9 @@ namespace System.Windows
             {
                 input();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                var args = new ApplicationUnhandledExceptionEventArgs(ex);
+                var args = new ApplicationUnhandledExceptionEventArgs();
                 Current?.UnhandledException?.Invoke(Current, args);
                 if (!args.Handled) throw;
             }

@@ -16,10 +16,10 @@ namespace TraditionalChineseMedicine.Tests
             var types = app.Find<ListBox>("ConstitutionList").ItemsSource.Cast<Item>().Select(item => item.Name);
             Assert.Equal(new[] { "阳虚体质", "阴虚体质", "气虚体质", "痰湿体质", "湿热体质", "血瘀体质", "特禀体质", "气郁体质", "平和体质" }, types);
 
-            Uri failed = null;
-            app.RootFrame.NavigationFailed += (sender, e) => failed = e.Uri;
+            bool failed = false;
+            app.RootFrame.NavigationFailed += (sender, e) => failed = true;
             Assert.Throws<InvalidOperationException>(() => app.RootFrame.Navigate(new Uri("/TestPage.xaml", UriKind.Relative)));
-            Assert.Equal("/TestPage.xaml", failed.OriginalString);
+            Assert.True(failed);
         }
 
         [Fact]
