@@ -32,8 +32,9 @@ namespace TraditionalChineseMedicine.Items
 
              // The files are read as UTF-16 (Encoding.Unicode). Another encoding would garble the
              // text.
-             StreamReader reader = new StreamReader(TitleContainer.OpenStream(file_name), System.Text.Encoding.Unicode);
-             string content = reader.ReadToEnd();
+             string content;
+             using (StreamReader reader = new StreamReader(TitleContainer.OpenStream(file_name), System.Text.Encoding.Unicode))
+                 content = reader.ReadToEnd();
             //将文件内容编码（目前是存UNICODE）
              string str = string.Empty;
              // Each char becomes a numeric character reference, so "中" becomes "&#20013;". This

@@ -25,7 +25,9 @@ namespace TraditionalChineseMedicine.Tests
                 whileLoading = null;
                 app.Find<Image>(key).Tap();
                 Assert.IsType<AdvicePage>(app.Page());
-                string advice = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "html", key + ".txt"), Encoding.Unicode);
+                string path = Path.Combine(AppContext.BaseDirectory, "html", key + ".txt");
+                string advice = File.ReadAllText(path, Encoding.Unicode);
+                File.Open(path, FileMode.Open, FileAccess.Read, FileShare.None).Dispose(); // the page has closed its file
                 Assert.Equal(advice, WebUtility.HtmlDecode(app.Find<WebBrowser>("webBrowser1").SaveToString()));
                 Assert.Equal(Visibility.Visible, whileLoading);
                 Assert.Equal(Visibility.Collapsed, app.Find<ProgressBar>("reportBar").Visibility);
