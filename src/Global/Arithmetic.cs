@@ -20,8 +20,7 @@ namespace TraditionalChineseMedicine.Global
         {
             // Subtracts one point per item, then scales by four points per item. Example: 5 items
             // totalling 15 gives (15-5)/20*100 = 50.
-            double delt = (primitiveScore - itemsCount) / (itemsCount * 4) * 100;
-            return delt;
+            return (primitiveScore - itemsCount) / (itemsCount * 4) * 100;
         }
 
 
@@ -40,14 +39,12 @@ namespace TraditionalChineseMedicine.Global
             {
                 // Only ListControl children count; any other element in the panel is skipped and
                 // adds nothing to the score or the count.
-                var item1 = item as Items.ListControl;
+                var listControl = item as Items.ListControl;
 
-                if (item1 != null)
+                if (listControl != null)
                 {
-                    {
-                        score += item1.Value;
-                        itemsCount++;
-                    }
+                    score += listControl.Value;
+                    itemsCount++;
                 }
             }
             return score;
