@@ -42,8 +42,7 @@ namespace TraditionalChineseMedicine.Items
              // times.
              foreach (char c in content)
              {
-                 int li = (int)c;
-                 str = str + "&#" + li.ToString() + ";";
+                 str = str + "&#" + ((int)c).ToString() + ";";
              }
 
             webBrowser1.NavigateToString(str);
